@@ -1356,7 +1356,7 @@ namespace eMouse
 
 
                 sw.WriteLine(FormM.FM.emouseHeader + " custom");
-                for (int i = 1; i < dgvScript.Rows.Count - 1; i++)
+                for (int i = 0; i < dgvScript.Rows.Count; i++)
                 {
                     // A row that throws while converting is left out of the file, and writing goes
                     // on with the next row.

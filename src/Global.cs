@@ -128,7 +128,7 @@ namespace eMouse
                             FormM.FM.WindowState = FormWindowState.Normal;
                         }
                         FormM.FM.buttonRecord.Enabled = true;
-                        if (FormM.FA != null)
+                        if (FormM.FAu != null)
                         {
                             FormM.FAu.openCurrentToolStripMenuItem.Enabled = true;
                             FormM.FAu.openToolStripMenuItem.Enabled = true;
@@ -143,7 +143,7 @@ namespace eMouse
                     // playback ends.
                     FormM.FM.buttonRecord.Enabled = false;
                     FormM.FM.buttonPlay.Enabled = true;
-                    if (FormM.FA != null)
+                    if (FormM.FAu != null)
                     {
                         FormM.FAu.openCurrentToolStripMenuItem.Enabled = true;
                         FormM.FAu.openToolStripMenuItem.Enabled = true;
