@@ -788,6 +788,9 @@ namespace eMouse
         private void dgvScript_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             RefreshDataCells();
+            // Mono's Rows.Add and Rows.Insert write the new row's values after this event, so the
+            // grid is counted once more when they are in.
+            BeginInvoke(new MethodInvoker(RefreshDataCells));
             AskToSave = true;
 
           

@@ -1,0 +1,116 @@
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using eMouse;
+using Xunit;
+
+namespace eMouse.Tests
+{
+    public class EditorWindowTests
+    {
+        private static FormEdit OpenCurrent()
+        {
+            FormEdit fe = Ui.Editor();
+            FormM.FM.FilePathCurrent = Ui.Script("emscript custom", "sleep 100", "move 100,200", "mouseleftdown", "sleep 50", "mouseleftup");
+            Ui.Click(fe, "openCurrentToolStripMenuItem");
+            Ui.Pump(50);
+            return fe;
+        }
+
+        private static Point CellCentre(FormEdit fe, int row)
+        {
+            Rectangle cell = fe.dgvScript.RectangleToScreen(fe.dgvScript.GetCellDisplayRectangle(1, row, false));
+            return new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
+        [Fact]
+        public void NewScriptAsksOnlyWithUnsavedChanges()
+        {
+            Ui.Run(() =>
+            {
+                FormEdit fe = OpenCurrent();
+                Assert.True(fe.AskToSave);
+                Ui.Click(fe, "newScriptToolStripMenuItem");
+                Assert.True(FormM.FMsg.Visible);
+                Assert.Equal("new", FormM.FMsg.askType);
+                Ui.Click(FormM.FMsg, "buttonCancel");
+                Assert.False(FormM.FMsg.Visible);
+                Assert.Equal(5, fe.dgvScript.Rows.Count);
+
+                Ui.Click(fe, "newScriptToolStripMenuItem");
+                Ui.Click(FormM.FMsg, "buttonNo");
+                Assert.Equal(0, fe.dgvScript.Rows.Count);
+                Assert.False(fe.AskToSave);
+                Assert.Equal(Application.LocalUserAppDataPath + @"\tempCustom.esm", fe.scriptFilePath);
+
+                fe = OpenCurrent();
+                fe.scriptFilePath = Ui.Script();
+                Ui.Click(fe, "saveScriptToolStripMenuItem");
+                FormMsg asked = FormM.FMsg;
+                Ui.Click(fe, "newScriptToolStripMenuItem");
+                Assert.Same(asked, FormM.FMsg);
+                Assert.Equal(0, fe.dgvScript.Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void TargetButtonPicksTheMouseMovePoint()
+        {
+            Ui.Run(() =>
+            {
+                FormEdit fe = OpenCurrent();
+                Point cell = CellCentre(fe, 1);
+                Ui.Xdo("mousemove " + cell.X + " " + cell.Y + " click 1");
+                Ui.Pump(200);
+                Ui.Xdo("click 1");
+                Ui.Pump(200);
+                Assert.True(fe.buttonCross.Enabled);
+                fe.buttonCross.PerformClick();
+                Ui.Pump(300);
+                FormFront ff = Application.OpenForms.OfType<FormFront>().Single();
+
+                Ui.Xdo("mousemove 640 500");
+                Ui.Pump(200);
+                Assert.Equal(new Point(640, 500), fe.newPoint);
+                Ui.Xdo("click 1");
+                Ui.WaitFor(() => ff.IsDisposed, 2000);
+                Assert.True(ff.IsDisposed);
+                Assert.Equal("640,500", fe.dgvScript.Rows[1].Cells[2].Value);
+                Assert.Equal(new Point(-1, -1), fe.newPoint);
+            });
+        }
+
+        [Fact]
+        public void RecordHereInsertsAfterTheRightClickedRow()
+        {
+            Ui.Run(() =>
+            {
+                FormEdit fe = OpenCurrent();
+                string[] before = Ui.Rows(fe);
+                Point cell = CellCentre(fe, 1);
+                Ui.Xdo("mousemove " + cell.X + " " + cell.Y + " click 3");
+                Ui.Pump(200);
+                Assert.Equal(2, fe.insertIndex);
+                Ui.Click(fe, "recordAfterHereToolStripMenuItem");
+                Assert.True(fe.buttonStop.Visible);
+                foreach (string input in new[] { "mousemove 700 700", "mousedown 1", "mouseup 1", "keydown a", "keyup a", "keydown F9", "keyup F9" })
+                {
+                    Ui.Pump(150);
+                    Ui.Xdo(input);
+                }
+                Ui.WaitFor(() => !fe.buttonStop.Visible, 3000);
+
+                string[] rows = Ui.Rows(fe);
+                string[] added = rows.Skip(2).Take(rows.Length - before.Length).ToArray();
+                Assert.Equal(before.Take(2), rows.Take(2));
+                Assert.Equal(before.Skip(2), rows.Skip(2 + added.Length));
+                Assert.Equal(new[] { "Mouse Move 700,700", "Mouse Left Down", "Mouse Left Up", "Key Down A", "Key Up A" },
+                    added.Where(r => !r.StartsWith("Delay")));
+                for (int i = 0; i < added.Length; i += 2)
+                {
+                    Assert.StartsWith("Delay", added[i]);
+                }
+            });
+        }
+    }
+}
