@@ -40,6 +40,9 @@ namespace eMouse
             this.InitializeComponent();
             FormM.FORMAu(this);
             this.posy = this.rtb1.Location.Y;
+            // Wired only now: the layout that InitializeComponent resumes can scale the form and
+            // raise Resize, which would move the box to a posy that is not set yet.
+            this.Resize += new System.EventHandler(this.FormAuto_Resize);
             this.rtb1.Location = new Point(this.padding, this.posy);
             // The height leaves 45 pixels (padding * 9) below the box, and the width leaves 30.
             // Example: form height 345 with the box top at 112 gives 188. FormAuto_Resize repeats
@@ -1154,7 +1157,6 @@ namespace eMouse
             this.MinimumSize = new System.Drawing.Size(373, 310);
             this.Name = "FormAuto";
             this.Text = "eMouse AutoIt Script Generator";
-            this.Resize += new System.EventHandler(this.FormAuto_Resize);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panelStatus.ResumeLayout(false);

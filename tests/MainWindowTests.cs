@@ -24,6 +24,7 @@ namespace eMouse.Tests
                 FormAuto fau = FormM.FAu;
                 Assert.True(fe.Visible);
                 Assert.True(fau.Visible);
+                Assert.True(Ui.Get<Control>(fau, "rtb1").Top >= Ui.Get<Control>(fau, "buttonCopy").Bottom);
 
                 Ui.Click(fm, "scriptEditorToolStripMenuItem");
                 Ui.Click(fm, "autoItGeneratorToolStripMenuItem");
