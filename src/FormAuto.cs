@@ -186,8 +186,9 @@ namespace eMouse
         /// <summary>
         /// This reads the whole script and rebuilds script from scratch. Each line is split on a
         /// space: the first token is the action and the second holds "x,y" or a key code. Unknown
-        /// actions are skipped. p remembers the last pointer position, so a press or release at the
-        /// same spot emits no MouseMove. p starts at 0,0, so a first event at 0,0 also gets none.
+        /// actions are skipped. A move line, as the editor writes it, emits a MouseMove. p remembers
+        /// the last pointer position, so a move, press or release at the same spot emits no
+        /// MouseMove. p starts at 0,0, so a first event at 0,0 also gets none.
         /// </summary>
         private void ConvertToAu3()
         {
@@ -243,6 +244,16 @@ namespace eMouse
                             a = minSleep;
                         }
                         this.script.Add("Sleep(" + Convert.ToString(a) + ")");
+                    }
+                    else if (act[0] == "move")
+                    {
+                        string[] cm = act[1].Split(new char[] { coord });
+                        Point pm = new Point(int.Parse(cm[0]), int.Parse(cm[1]));
+                        if (!this.SamePoint(p, pm))
+                        {
+                            this.script.Add(string.Concat(new object[] { "MouseMove(", pm.X, ",", pm.Y, ",", this.movespeed, ")" }));
+                        }
+                        p = pm;
                     }
                     else if (act[0] == "mouseleftdown")
                     {
@@ -824,13 +835,12 @@ namespace eMouse
             // TopMost is cleared so the form does not stay above the Explorer window.
             TopMost = false;
             string directory = "";
-            if (scriptFilePath.Contains("\\" + scriptFileName))
+            // The folder is what stands before the last '\' or '/', where FormM.FileFromPath cuts the
+            // name. With no script opened, directory stays empty.
+            int start = scriptFilePath.LastIndexOfAny(new char[] { '\\', '/' });
+            if (start > -1)
             {
-                string substr = "\\" + scriptFileName;
-                // The last match is removed, so a folder earlier in the path with the same name as
-                // the file is left intact. If the name is not found, directory stays empty.
-                int start = scriptFilePath.LastIndexOf(substr);
-                directory = scriptFilePath.Remove(start, substr.Length);
+                directory = scriptFilePath.Remove(start);
             }
             Process.Start("explorer.exe", directory);
            

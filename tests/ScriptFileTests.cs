@@ -114,6 +114,27 @@ namespace eMouse.Tests
         }
 
         [Fact]
+        public void GeneratorConvertsTheEditorsMouseMoves()
+        {
+            Ui.Run(() =>
+            {
+                FormAuto fau = Ui.Generator();
+                FormM.FM.FilePathCurrent = Ui.Script("emscript custom", "sleep 100", "move 10,20", "sleep 40", "mouseleftdown",
+                    "sleep 50", "mouseleftup", "move 10,20", "move 300,400", "mouseleftdown 300,400");
+                Ui.Click(fau, "openCurrentToolStripMenuItem");
+                Ui.Get<TextBox>(fau, "textBox1").Text = "7";
+                Ui.Click(fau, "buttonConvert");
+
+                string[] expected =
+                {
+                    ";eMouse Au3 generated code", "Sleep(100)", "MouseMove(10,20,7)", "Sleep(30)", "MouseDown(\"left\")",
+                    "Sleep(50)", "MouseUp(\"left\")", "MouseMove(300,400,7)", "Sleep(30)", "MouseDown(\"left\")"
+                };
+                Assert.Equal(expected, Ui.Get<RichTextBox>(fau, "rtb1").Lines.Where(l => l != "").ToArray());
+            });
+        }
+
+        [Fact]
         public void GeneratorOpensTheScriptsFolder()
         {
             Ui.Run(() =>
@@ -133,6 +154,13 @@ namespace eMouse.Tests
                     Ui.Click(fau, "openFileDirectoryToolStripMenuItem");
                     Ui.WaitFor(() => File.Exists(said), 5000);
                     Assert.Equal(Application.UserAppDataPath, File.ReadAllText(said).Trim());
+
+                    File.Delete(said);
+                    FormM.FM.FilePathCurrent = Ui.Script("emscript custom", "sleep 40");
+                    Ui.Click(fau, "openCurrentToolStripMenuItem");
+                    Ui.Click(fau, "openFileDirectoryToolStripMenuItem");
+                    Ui.WaitFor(() => File.Exists(said), 5000);
+                    Assert.Equal(Path.GetDirectoryName(FormM.FM.FilePathCurrent), File.ReadAllText(said).Trim());
                 }
                 finally
                 {
