@@ -35,6 +35,7 @@ namespace eMouse
           private string recText = "";
           private string duration = "";
           private bool _cellEdit = false;
+          private bool endingEdit = false;
           private DataGridViewRow[] dgvRows;
           private string[,] coppiedRows;
           public bool takingKeyInput = false;
@@ -390,9 +391,8 @@ namespace eMouse
         /// <summary>
         /// Works out insertIndex for the context menu from the right-clicked cell, then opens
         /// stripCells at the pointer. The index is one past the clicked row, so inserts go below
-        /// it, but on the last row it is pulled back by one. Example with 5 rows: clicking row
-        /// index 2 gives insertIndex 3. Clicking row index 4 gives 5, which equals the count, so it
-        /// becomes 4. An empty grid gives 0.
+        /// it. Example with 5 rows: clicking row index 2 gives insertIndex 3. Clicking row index 4
+        /// gives 5, which appends. An empty grid gives 0.
         /// </summary>
         public void SwitchIndex(int indexRow, int indexCol)
         {
@@ -438,11 +438,6 @@ namespace eMouse
 
             insertIndex = rowNR;
 
-            if (insertIndex == dgvScript.Rows.Count)
-            {
-                insertIndex = insertIndex - 1;
-            }
-
             if (insertIndex == -1)
             {
                 insertIndex = 0;
@@ -455,8 +450,8 @@ namespace eMouse
 
         /// <summary>
         /// A Delay value containing any non-digit, such as a minus sign, a decimal point or a
-        /// space, is reset to "50". Afterwards the cell becomes read-only again and the grid
-        /// returns to full-row multi-select, undoing CellEditMode.
+        /// space, is reset to "50". Afterwards the cell and its column become read-only again and
+        /// the grid returns to full-row multi-select, undoing CellEditMode.
         /// </summary>
         private void dgvScript_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -500,6 +495,7 @@ namespace eMouse
 
             dgvScript.Rows[e.RowIndex].Selected = true;
             dgvScript.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = true;
+            dgvScript.Columns[e.ColumnIndex].ReadOnly = true;
             dgvScript.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvScript.MultiSelect = true;
 
@@ -523,7 +519,8 @@ namespace eMouse
 
         /// <summary>
         /// Changes count as unsaved only while ScriptOpened is true. EndEdit then commits the value
-        /// so the edit does not stay open.
+        /// so the edit does not stay open; endingEdit keeps the commit's own change from calling it
+        /// again.
         /// </summary>
         private void dgvScript_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -535,7 +532,12 @@ namespace eMouse
             }
 
 
-            dgvScript.EndEdit();
+            if (endingEdit == false)
+            {
+                endingEdit = true;
+                dgvScript.EndEdit();
+                endingEdit = false;
+            }
 
 
         }
@@ -945,6 +947,8 @@ namespace eMouse
                     {
                         if (sameCell == true)
                         {
+                            // Under Mono a cell stays read-only while its column is.
+                            dgvScript.Columns[e.ColumnIndex].ReadOnly = false;
                             CellEditMode(e.RowIndex, e.ColumnIndex);
 
                         }
@@ -1030,6 +1034,7 @@ namespace eMouse
                             dgvScript.Rows[dgvScript.CurrentCell.RowIndex].Cells[dgvScript.CurrentCell.ColumnIndex].Selected = true;
 
 
+                            dgvScript.Columns[e.ColumnIndex].ReadOnly = false;
                             dgvScript.Rows[e.RowIndex].Cells[e.ColumnIndex].ReadOnly = false;
 
                             cellEdit = true;
@@ -1781,11 +1786,15 @@ namespace eMouse
 
         /// <summary>
         /// KeyData includes modifier flags, so a combination such as Ctrl+A is passed to
-        /// Edit.ConvertKey as one value. The box hides after one key, so each edit takes a single
-        /// key.
+        /// Edit.ConvertKey as one value. A modifier's own KeyDown leaves the box waiting for the key
+        /// it goes with. The box hides after that key, so each edit takes a single key.
         /// </summary>
         private void tbKey_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.Menu)
+            {
+                return;
+            }
             Keys keyCode = e.KeyData;
 
             string value = Edit.ConvertKey((int)keyCode, false);

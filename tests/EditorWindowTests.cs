@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using eMouse;
@@ -17,10 +18,38 @@ namespace eMouse.Tests
             return fe;
         }
 
-        private static Point CellCentre(FormEdit fe, int row)
+        private static Point CellCentre(FormEdit fe, int row, int col = 1)
         {
-            Rectangle cell = fe.dgvScript.RectangleToScreen(fe.dgvScript.GetCellDisplayRectangle(1, row, false));
+            Rectangle cell = fe.dgvScript.RectangleToScreen(fe.dgvScript.GetCellDisplayRectangle(col, row, false));
             return new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+        }
+
+        /// <summary>
+        /// Clicks a row's value cell until its edit or the key box opens: under Mono the first
+        /// click on another row is handled before the selection moves.
+        /// </summary>
+        private static void OpenValue(FormEdit fe, int row)
+        {
+            Point cell = CellCentre(fe, row, 2);
+            for (int i = 0; i < 4 && !fe.dgvScript.IsCurrentCellInEditMode && !Ui.Get<TextBox>(fe, "tbKey").Visible; i++)
+            {
+                Ui.Xdo("mousemove " + cell.X + " " + cell.Y + " click 1");
+                Ui.Pump(200);
+            }
+        }
+
+        /// <summary>
+        /// Types into a row's value cell and ends the edit with a click on the last row's action,
+        /// as Application.DoEvents, which pumps the tests' thread, gives Enter to no dialog-key
+        /// handler.
+        /// </summary>
+        private static void TypeValue(FormEdit fe, int row, string text)
+        {
+            OpenValue(fe, row);
+            Ui.Xdo("type " + text);
+            Point other = CellCentre(fe, fe.dgvScript.Rows.Count - 1);
+            Ui.Xdo("mousemove " + other.X + " " + other.Y + " click 1");
+            Ui.Pump(200);
         }
 
         [Fact]
@@ -110,6 +139,54 @@ namespace eMouse.Tests
                 {
                     Assert.StartsWith("Delay", added[i]);
                 }
+            });
+        }
+
+        [Fact]
+        public void TypedValuesAndKeyCombinationsAreTaken()
+        {
+            Ui.Run(() =>
+            {
+                FormEdit fe = Ui.Editor();
+                FormM.FM.FilePathCurrent = Ui.Script("emscript custom", "sleep 100", "move 100,200", "keyup 65", "sleep 200");
+                Ui.Click(fe, "openCurrentToolStripMenuItem");
+                Ui.Pump(50);
+
+                TypeValue(fe, 0, "abc");
+                Assert.Equal("50", fe.dgvScript.Rows[0].Cells[2].Value);
+                TypeValue(fe, 0, "61500");
+                Assert.Equal("61500", fe.dgvScript.Rows[0].Cells[2].Value);
+                Assert.Equal("1:01", fe.dgvScript.Rows[3].Cells[3].Value);
+                TypeValue(fe, 1, "300,400");
+                Assert.Equal("300,400", fe.dgvScript.Rows[1].Cells[2].Value);
+
+                OpenValue(fe, 2);
+                Ui.Xdo("keydown ctrl");
+                Ui.Pump(200);
+                Assert.True(Ui.Get<TextBox>(fe, "tbKey").Visible);
+                Ui.Xdo("keydown b keyup b keyup ctrl");
+                Ui.Pump(200);
+                Assert.Equal("Ctrl+B", fe.dgvScript.Rows[2].Cells[2].Value);
+
+                fe.scriptFilePath = Ui.Script();
+                Ui.Click(fe, "saveScriptToolStripMenuItem");
+                Assert.Equal(new[] { "emscript custom", "sleep 61500", "move 300,400", "keyup 131138", "sleep 200" },
+                    File.ReadAllLines(fe.scriptFilePath));
+            });
+        }
+
+        [Fact]
+        public void InsertDelayOnTheLastRowAppends()
+        {
+            Ui.Run(() =>
+            {
+                FormEdit fe = OpenCurrent();
+                string[] before = Ui.Rows(fe);
+                Point cell = CellCentre(fe, 4);
+                Ui.Xdo("mousemove " + cell.X + " " + cell.Y + " click 3");
+                Ui.Pump(200);
+                Ui.Click(fe, "insertDelayToolStripMenuItem");
+                Assert.Equal(before.Concat(new[] { "Delay 1000" }), Ui.Rows(fe));
             });
         }
     }
