@@ -607,13 +607,13 @@ namespace eMouse
         }
 
         /// <summary>
-        /// The writer is opened with append set to true, so the generated lines go after whatever
-        /// the file at scriptFilePath already holds. On a later conversion those lines are read
-        /// back, but none of them starts with an action name, so they produce nothing.
+        /// The generated lines go to tempAu.au3 in the user app data folder, replacing what an
+        /// earlier conversion wrote there, so the script at scriptFilePath is only read.
         /// </summary>
         private void CreateAu3()
         {
-            var file = new StreamWriter(this.scriptFilePath, true);
+            this.tempAuFilepath = System.Windows.Forms.Application.UserAppDataPath + "\\tempAu.au3";
+            var file = new StreamWriter(this.tempAuFilepath, false);
             for (int i = 0; i < this.script.Count; i++)
             {
                 file.WriteLine(this.script[i]);
@@ -743,7 +743,11 @@ namespace eMouse
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(rtb1.SelectedText);
+            // Clipboard.SetText throws on an empty string, so nothing selected copies nothing.
+            if (rtb1.SelectedText != "")
+            {
+                Clipboard.SetText(rtb1.SelectedText);
+            }
         }
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
@@ -779,9 +783,9 @@ namespace eMouse
         }
 
         /// <summary>
-        /// The value is clamped to 1..100: above 100 it is set to 100, and 0 is set to 1. Setting
-        /// Text raises this handler again with the clamped value. Example: typing 250 leaves "100"
-        /// in the box.
+        /// The value is clamped to 1..100: above 100 it is set to 100, and 0 or less is set to 1.
+        /// Setting Text raises this handler again with the clamped value. Example: typing 250 leaves
+        /// "100" in the box.
         /// </summary>
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
@@ -794,7 +798,7 @@ namespace eMouse
                     this.textBox1.Text = Convert.ToString(100);
                     value = 100;
                 }
-                else if (value == 0)
+                else if (value <= 0)
                 {
                     value = 1;
                     this.textBox1.Text = Convert.ToString(value);
@@ -814,10 +818,15 @@ namespace eMouse
 
 
             // The text is read again after clamping. An empty box means speed 1, because
-            // int.Parse("") in the try above throws and is swallowed.
+            // int.Parse("") in the try above throws and is swallowed. Pasted text that is no int
+            // leaves the speed as it was.
+            int speed;
             if (this.textBox1.Text != "")
             {
-                this.movespeed = int.Parse(this.textBox1.Text);
+                if (int.TryParse(this.textBox1.Text, out speed))
+                {
+                    this.movespeed = speed;
+                }
             }
             else if (this.textBox1.Text == "")
             {

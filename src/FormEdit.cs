@@ -450,15 +450,16 @@ namespace eMouse
 
         /// <summary>
         /// A Delay value containing any non-digit, such as a minus sign, a decimal point or a
-        /// space, is reset to "50". Afterwards the cell and its column become read-only again and
-        /// the grid returns to full-row multi-select, undoing CellEditMode.
+        /// space, or one that is empty or too large for an int, is reset to "50". Afterwards the
+        /// cell and its column become read-only again and the grid returns to full-row
+        /// multi-select, undoing CellEditMode.
         /// </summary>
         private void dgvScript_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             string valdelay = "";
             if (dgvScript.Rows[e.RowIndex].Cells[1].Value == "Delay")
             {
-                valdelay = dgvScript.Rows[e.RowIndex].Cells[2].Value.ToString();
+                valdelay = Convert.ToString(dgvScript.Rows[e.RowIndex].Cells[2].Value);
                 char[] chars = valdelay.ToCharArray();
                 bool alpha = false;
                 for (int i = 0; i < chars.Length; i++)
@@ -470,7 +471,8 @@ namespace eMouse
                 }
 
 
-                if (alpha == true)
+                int parsed;
+                if (alpha == true || int.TryParse(valdelay, out parsed) == false)
                 {
                     valdelay = "50";
                     dgvScript.Rows[e.RowIndex].Cells[2].Value = valdelay;
@@ -735,7 +737,7 @@ namespace eMouse
                 {
                     string text = dgvScript.Rows[j].Cells[2].Value.ToString();
                     // Delay cells must hold integer text. CellEndEdit replaces any entry
-                    // containing a non-digit with "50" before this runs.
+                    // containing a non-digit, or empty or too large, with "50" before this runs.
                     textInt = int.Parse(text);
 
 
@@ -746,7 +748,7 @@ namespace eMouse
                 totDur = totDur + textInt;
                 t = new TimeSpan(0, 0, 0, 0, totDur);
 
-                string mins = Convert.ToString(t.Minutes);
+                string mins = Convert.ToString((int)t.TotalMinutes);
                 string secs = Convert.ToString(t.Seconds);
 
                 string miliS = secs;
@@ -803,6 +805,11 @@ namespace eMouse
         private void dgvScript_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
         {
             RefreshDataCells();
+            // An index past the rows left would make the next paste or insert throw.
+            if (insertIndex > dgvScript.Rows.Count)
+            {
+                insertIndex = dgvScript.Rows.Count;
+            }
 
             AskToSave = true;
 

@@ -139,14 +139,14 @@ namespace eMouse
                 }
                 else if (value == true)
                 {
-                    // During playback Record is disabled so a recording cannot start until
-                    // playback ends.
+                    // During playback Record and the file-open menu items are disabled so a
+                    // recording cannot start, nor a macro be replaced, until playback ends.
                     FormM.FM.buttonRecord.Enabled = false;
                     FormM.FM.buttonPlay.Enabled = true;
                     if (FormM.FAu != null)
                     {
-                        FormM.FAu.openCurrentToolStripMenuItem.Enabled = true;
-                        FormM.FAu.openToolStripMenuItem.Enabled = true;
+                        FormM.FAu.openCurrentToolStripMenuItem.Enabled = false;
+                        FormM.FAu.openToolStripMenuItem.Enabled = false;
                     }
                 }
             }

@@ -46,7 +46,7 @@ namespace eMouse.Tests
         private static void TypeValue(FormEdit fe, int row, string text)
         {
             OpenValue(fe, row);
-            Ui.Xdo("type " + text);
+            Ui.Xdo(text == "" ? "key BackSpace" : "type " + text);
             Point other = CellCentre(fe, fe.dgvScript.Rows.Count - 1);
             Ui.Xdo("mousemove " + other.X + " " + other.Y + " click 1");
             Ui.Pump(200);
@@ -154,6 +154,8 @@ namespace eMouse.Tests
 
                 TypeValue(fe, 0, "abc");
                 Assert.Equal("50", fe.dgvScript.Rows[0].Cells[2].Value);
+                TypeValue(fe, 0, "");
+                Assert.Equal("50", fe.dgvScript.Rows[0].Cells[2].Value);
                 TypeValue(fe, 0, "61500");
                 Assert.Equal("61500", fe.dgvScript.Rows[0].Cells[2].Value);
                 Assert.Equal("1:01", fe.dgvScript.Rows[3].Cells[3].Value);
@@ -187,6 +189,16 @@ namespace eMouse.Tests
                 Ui.Pump(200);
                 Ui.Click(fe, "insertDelayToolStripMenuItem");
                 Assert.Equal(before.Concat(new[] { "Delay 1000" }), Ui.Rows(fe));
+
+                fe.dgvScript.ClearSelection();
+                fe.dgvScript.Rows[0].Selected = true;
+                Ui.Click(fe, "copyToolStripMenuItem1");
+                fe.dgvScript.ClearSelection();
+                fe.dgvScript.Rows[4].Selected = true;
+                fe.dgvScript.Rows[5].Selected = true;
+                Ui.Click(fe, "deleteToolStripMenuItem");
+                Ui.Click(fe, "pasteToolStripMenuItem");
+                Assert.Equal(before.Take(4).Concat(new[] { "Delay 100" }), Ui.Rows(fe));
             });
         }
     }

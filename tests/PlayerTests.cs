@@ -70,6 +70,13 @@ namespace eMouse.Tests
                 Assert.Equal(1, clicks);
                 Assert.Equal("a", textBox.Text);
                 target.Dispose();
+
+                fm.FilePathCurrent = Ui.Script("emscript custom", "sleep 600000");
+                Ui.Click(fm, "buttonPlay");
+                Ui.Pump(200);
+                Ui.Click(fm, "buttonPlay");
+                Ui.WaitFor(() => !Global.isPlaying, 2000);
+                Assert.False(Global.isPlaying);
             });
         }
     }

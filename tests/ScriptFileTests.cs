@@ -101,6 +101,7 @@ namespace eMouse.Tests
                 FormM.FM.FilePathCurrent = Ui.Script("emscript rec", "sleep 40", "move 10,20", "sleep 60",
                     "mouseleftdown 10,20", "sleep 50", "mouseleftup 10,20", "keydown 65", "keyup 65");
                 Ui.Click(fau, "openCurrentToolStripMenuItem");
+                Ui.Get<TextBox>(fau, "textBox1").Text = "abc";
                 Ui.Get<TextBox>(fau, "textBox1").Text = "5";
                 Ui.Click(fau, "buttonConvert");
 
@@ -131,6 +132,16 @@ namespace eMouse.Tests
                     "Sleep(50)", "MouseUp(\"left\")", "MouseMove(300,400,7)", "Sleep(30)", "MouseDown(\"left\")"
                 };
                 Assert.Equal(expected, Ui.Get<RichTextBox>(fau, "rtb1").Lines.Where(l => l != "").ToArray());
+
+                Ui.Click(fau, "buttonConvert");
+                Assert.Equal(expected, Ui.Get<RichTextBox>(fau, "rtb1").Lines.Where(l => l != "").ToArray());
+                Assert.Equal("emscript custom", File.ReadAllLines(FormM.FM.FilePathCurrent).First());
+                Assert.Equal(10, File.ReadAllLines(FormM.FM.FilePathCurrent).Length);
+
+                Clipboard.SetText("kept");
+                Ui.Get<RichTextBox>(fau, "rtb1").Select(0, 0);
+                Ui.Click(fau, "copyToolStripMenuItem");
+                Assert.Equal("kept", Clipboard.GetText());
             });
         }
 
