@@ -736,8 +736,8 @@ namespace eMouse
                 if (dgvScript.Rows[j].Cells[1].Value == "Delay")
                 {
                     string text = dgvScript.Rows[j].Cells[2].Value.ToString();
-                    // Delay cells must hold integer text. CellEndEdit replaces any entry
-                    // containing a non-digit, or empty or too large, with "50" before this runs.
+                    // Delay cells must hold integer text. CellEndEdit replaces an entry that is
+                    // empty, too large or has a non-digit with "50" before this runs.
                     textInt = int.Parse(text);
 
 

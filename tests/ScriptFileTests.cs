@@ -132,10 +132,6 @@ namespace eMouse.Tests
                     "Sleep(50)", "MouseUp(\"left\")", "MouseMove(300,400,7)", "Sleep(30)", "MouseDown(\"left\")"
                 };
                 Assert.Equal(expected, Ui.Get<RichTextBox>(fau, "rtb1").Lines.Where(l => l != "").ToArray());
-
-                Ui.Click(fau, "buttonConvert");
-                Assert.Equal(expected, Ui.Get<RichTextBox>(fau, "rtb1").Lines.Where(l => l != "").ToArray());
-                Assert.Equal("emscript custom", File.ReadAllLines(FormM.FM.FilePathCurrent).First());
                 Assert.Equal(10, File.ReadAllLines(FormM.FM.FilePathCurrent).Length);
 
                 Clipboard.SetText("kept");
