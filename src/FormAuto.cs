@@ -282,13 +282,13 @@ namespace eMouse
                     {
                         if (act.GetLength(0) > 1)
                         {
-                            string[] strArray4 = act[1].Split(new char[] { coord });
-                            Point point2 = new Point(int.Parse(strArray4[0]), int.Parse(strArray4[1]));
-                            if (!this.SamePoint(p, point2))
+                            string[] co = act[1].Split(new char[] { coord });
+                            Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
+                            if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(strArray4[0]), ",", int.Parse(strArray4[1]), ",", this.movespeed, ")" }));
+                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
                             }
-                            p = point2;
+                            p = pp;
                             this.script.Add("MouseUp(\"left\")");
                         }
                         else if (act.GetLength(0) == 1)
@@ -300,13 +300,13 @@ namespace eMouse
                     {
                         if (act.GetLength(0) > 1)
                         {
-                            string[] strArray5 = act[1].Split(new char[] { coord });
-                            Point point3 = new Point(int.Parse(strArray5[0]), int.Parse(strArray5[1]));
-                            if (!this.SamePoint(p, point3))
+                            string[] co = act[1].Split(new char[] { coord });
+                            Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
+                            if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(strArray5[0]), ",", int.Parse(strArray5[1]), ",", this.movespeed, ")" }));
+                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
                             }
-                            p = point3;
+                            p = pp;
                             this.script.Add("Sleep(" + minSleep.ToString() + ")");
                             this.script.Add("MouseDown(\"right\")");
                         }
@@ -319,13 +319,13 @@ namespace eMouse
                     {
                         if (act.GetLength(0) > 1)
                         {
-                            string[] strArray6 = act[1].Split(new char[] { coord });
-                            Point point4 = new Point(int.Parse(strArray6[0]), int.Parse(strArray6[1]));
-                            if (!this.SamePoint(p, point4))
+                            string[] co = act[1].Split(new char[] { coord });
+                            Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
+                            if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(strArray6[0]), ",", int.Parse(strArray6[1]), ",", this.movespeed, ")" }));
+                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
                             }
-                            p = point4;
+                            p = pp;
                             this.script.Add("MouseUp(\"right\")");
                         }
                         else if (act.GetLength(0) == 1)
@@ -692,12 +692,12 @@ namespace eMouse
             }
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonClear_Click(object sender, EventArgs e)
         {
             rtb1.Clear();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSaveAu3_Click(object sender, EventArgs e)
         {
             SaveAu3();
         }
@@ -1144,7 +1144,7 @@ namespace eMouse
             this.buttonSaveAu3.TabIndex = 5;
             this.buttonSaveAu3.Text = "Save As .au3";
             this.buttonSaveAu3.UseVisualStyleBackColor = true;
-            this.buttonSaveAu3.Click += new System.EventHandler(this.button1_Click);
+            this.buttonSaveAu3.Click += new System.EventHandler(this.buttonSaveAu3_Click);
             // 
             // buttonClear
             // 
@@ -1155,7 +1155,7 @@ namespace eMouse
             this.buttonClear.TabIndex = 4;
             this.buttonClear.Text = "Clear Text";
             this.buttonClear.UseVisualStyleBackColor = true;
-            this.buttonClear.Click += new System.EventHandler(this.button2_Click);
+            this.buttonClear.Click += new System.EventHandler(this.buttonClear_Click);
             // 
             // FormAuto
             // 

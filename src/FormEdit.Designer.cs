@@ -375,7 +375,7 @@ namespace eMouse
             this.buttonCross.Size = new System.Drawing.Size(75, 27);
             this.buttonCross.TabIndex = 0;
             this.buttonCross.UseVisualStyleBackColor = true;
-            this.buttonCross.Click += new System.EventHandler(this.button2_Click);
+            this.buttonCross.Click += new System.EventHandler(this.buttonCross_Click);
             // 
             // buttonStop
             // 

@@ -52,7 +52,7 @@ namespace eMouse
 
           public Stopwatch swDraw = new Stopwatch();
           public Rectangle statusEditR = new Rectangle();
-          private int tt;
+          private int dots;
 
         public FormEdit()
         {
@@ -480,7 +480,7 @@ namespace eMouse
             }
 
 
-            string move = "Delay";
+            string delay = "Delay";
 
             cellEdit = false;
 
@@ -488,7 +488,7 @@ namespace eMouse
 
            
 
-            if (dgvScript.Rows[e.RowIndex].Cells[1].Value == move)
+            if (dgvScript.Rows[e.RowIndex].Cells[1].Value == delay)
             {
 
                 RefreshDataCells();
@@ -996,21 +996,21 @@ namespace eMouse
                         
 
 
-                        string col0value = dgvScript.Rows[row].Cells[1].Value.ToString();
+                        string action = dgvScript.Rows[row].Cells[1].Value.ToString();
                         if (dgvScript.SelectedRows.Count == 1)
                         {
                             try
                             {
 
 
-                                if (dgvScript.Rows[row].Cells[2].Value == "Down" && dgvScript.Rows[row + 1].Cells[1].Value == "Delay" && dgvScript.Rows[row + 2].Cells[1].Value == col0value.ToString())
+                                if (dgvScript.Rows[row].Cells[2].Value == "Down" && dgvScript.Rows[row + 1].Cells[1].Value == "Delay" && dgvScript.Rows[row + 2].Cells[1].Value == action.ToString())
                                 {
                                     dgvScript.Rows[row].Selected = true;
                                     dgvScript.Rows[row + 1].Selected = true;
                                     dgvScript.Rows[row + 2].Selected = true;
                                 }
 
-                                else if (dgvScript.Rows[row].Cells[2].Value == "Up" && dgvScript.Rows[row - 1].Cells[1].Value == "Delay" && dgvScript.Rows[row - 2].Cells[1].Value == col0value.ToString())
+                                else if (dgvScript.Rows[row].Cells[2].Value == "Up" && dgvScript.Rows[row - 1].Cells[1].Value == "Delay" && dgvScript.Rows[row - 2].Cells[1].Value == action.ToString())
                                 {
                                     dgvScript.Rows[row].Selected = true;
                                     dgvScript.Rows[row - 1].Selected = true;
@@ -1180,7 +1180,7 @@ namespace eMouse
         /// <summary>
         /// Opens FormFront over the whole primary monitor, placed at 0,0.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonCross_Click(object sender, EventArgs e)
         {
             FormFront ff = new FormFront();
             ff.Size = SystemInformation.PrimaryMonitorSize;
@@ -1405,16 +1405,16 @@ namespace eMouse
                             // key lines are stored as the numeric Keys value.
                             string keyS = Edit.ConvertKeyForScript(iv, true);
                             Object okey = kc.ConvertFromString(keyS);
-                            int mikey = (int)okey;
-                            sline = "keydown " + mikey.ToString();
+                            int keyCode = (int)okey;
+                            sline = "keydown " + keyCode.ToString();
                             
                         }
                         else if (ic == "Key Up")
                         {
                             string keyS = Edit.ConvertKeyForScript(iv, false);
                             Object okey = kc.ConvertFromString(keyS);
-                            int mikey = (int)okey;
-                            sline = "keyup " + mikey.ToString();
+                            int keyCode = (int)okey;
+                            sline = "keyup " + keyCode.ToString();
 
 
                         }
@@ -1658,21 +1658,21 @@ namespace eMouse
         }
 
         /// <summary>
-        /// tt runs 0 to 3 and wraps, adding one dot per tick. With the 1000 ms interval, the label
+        /// dots runs 0 to 3 and wraps, adding one dot per tick. With the 1000 ms interval, the label
         /// cycles from "Recording" to "Recording..." every four seconds.
         /// </summary>
         private void timerDraw_Tick(object sender, EventArgs e)
         {
             
-            if (tt >= 4)
+            if (dots >= 4)
             {
-                tt = 0;
+                dots = 0;
             }
 
-            if (tt < 1) { labelStatus.Text = "Recording"; }
-            else  if (tt >= 1 && tt < 2) { labelStatus.Text = "Recording."; }
-            else if (tt >= 2 && tt < 3) { labelStatus.Text = "Recording..";}
-            else if (tt >= 3 && tt < 4) { labelStatus.Text = "Recording..."; }
+            if (dots < 1) { labelStatus.Text = "Recording"; }
+            else  if (dots >= 1 && dots < 2) { labelStatus.Text = "Recording."; }
+            else if (dots >= 2 && dots < 3) { labelStatus.Text = "Recording..";}
+            else if (dots >= 3 && dots < 4) { labelStatus.Text = "Recording..."; }
 
 
             string keyStop = ((Keys)(Properties.Settings.Default.keyRec)).ToString();
@@ -1684,7 +1684,7 @@ namespace eMouse
 
             labelStatus2.Text = "[" + keyStop + "] to stop.";
 
-            tt++;
+            dots++;
             
 
             labelStatus.Invalidate();
