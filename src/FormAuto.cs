@@ -166,17 +166,17 @@ namespace eMouse
             int x = 3;
             int textX = 70;
             int y = 6;
-            int yshift = 0x13;
+            int yshift = 19;
             // The text is aligned with the top of the Convert button.
             y = this.buttonConvert.Location.Y;
             using (Font font = new Font("Verdana", 8f))
             {
                 using (SolidBrush brush = new SolidBrush(Color.Black))
                 {
-                    using (Pen p = new Pen(Color.FromArgb(0xb1, 0xb1, 0xb1)))
+                    using (Pen p = new Pen(Color.FromArgb(177, 177, 177)))
                     {
-                        e.Graphics.DrawString(s, font, brush, (float)x, (float)y);
-                        e.Graphics.DrawString(this.scriptFileNameDisplayed, font, brush, (float)textX, (float)y);
+                        e.Graphics.DrawString(s, font, brush, x, y);
+                        e.Graphics.DrawString(this.scriptFileNameDisplayed, font, brush, textX, y);
                         y += yshift;
                     }
                 }
@@ -251,7 +251,7 @@ namespace eMouse
                         Point pm = new Point(int.Parse(cm[0]), int.Parse(cm[1]));
                         if (!this.SamePoint(p, pm))
                         {
-                            this.script.Add(string.Concat(new object[] { "MouseMove(", pm.X, ",", pm.Y, ",", this.movespeed, ")" }));
+                            this.script.Add("MouseMove(" + pm.X + "," + pm.Y + "," + this.movespeed + ")");
                         }
                         p = pm;
                     }
@@ -265,7 +265,7 @@ namespace eMouse
                             Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
                             if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
+                                this.script.Add("MouseMove(" + int.Parse(co[0]) + "," + int.Parse(co[1]) + "," + this.movespeed + ")");
                             }
                             p = pp;
                             // This fixed gap separates the move from the press. Releases get no
@@ -286,7 +286,7 @@ namespace eMouse
                             Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
                             if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
+                                this.script.Add("MouseMove(" + int.Parse(co[0]) + "," + int.Parse(co[1]) + "," + this.movespeed + ")");
                             }
                             p = pp;
                             this.script.Add("MouseUp(\"left\")");
@@ -304,7 +304,7 @@ namespace eMouse
                             Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
                             if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
+                                this.script.Add("MouseMove(" + int.Parse(co[0]) + "," + int.Parse(co[1]) + "," + this.movespeed + ")");
                             }
                             p = pp;
                             this.script.Add("Sleep(" + minSleep.ToString() + ")");
@@ -323,7 +323,7 @@ namespace eMouse
                             Point pp = new Point(int.Parse(co[0]), int.Parse(co[1]));
                             if (!this.SamePoint(p, pp))
                             {
-                                this.script.Add(string.Concat(new object[] { "MouseMove(", int.Parse(co[0]), ",", int.Parse(co[1]), ",", this.movespeed, ")" }));
+                                this.script.Add("MouseMove(" + int.Parse(co[0]) + "," + int.Parse(co[1]) + "," + this.movespeed + ")");
                             }
                             p = pp;
                             this.script.Add("MouseUp(\"right\")");

@@ -293,13 +293,6 @@ namespace eMouse
                 {
                     string line = lines[i];
                     string[] parts = line.Split(c);
-                    string NextLine = "";
-
-                    if (i != lines.Count - 1)
-                    {
-                        NextLine = lines[i + 1];
-                        string[] parsNext = NextLine.Split(c);
-                    }
 
 
 
@@ -340,16 +333,14 @@ namespace eMouse
                     if (parts[0] == "keydown")
                     {
                         string key = parts[1];
-                        string keyValue =  key;
 
-                        dgvScript.Rows.Add("", "Key Down", keyValue);
+                        dgvScript.Rows.Add("", "Key Down", key);
                     }
                     if (parts[0] == "keyup")
                     {
                         string key = parts[1];
-                        string keyValue = key;
 
-                        dgvScript.Rows.Add("", "Key Up", keyValue);
+                        dgvScript.Rows.Add("", "Key Up", key);
                     }
 
              
@@ -546,10 +537,6 @@ namespace eMouse
 
         private void insertDelayToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int iRow = 0;
-            try { iRow = dgvScript.CurrentCell.RowIndex; }
-            catch { }
-           
                 dgvScript.Rows.Insert(insertIndex, new object[] { "", "Delay", "1000" });
 
         }
@@ -682,8 +669,7 @@ namespace eMouse
 
             try
             {
-                int[] indexes = new int[dgvScript.SelectedRows.Count];
-                int total = indexes.Length;
+                int total = dgvScript.SelectedRows.Count;
                 for (int i = 0; i < total; i++)
                 {
                     int row = dgvScript.Rows.IndexOf(dgvScript.SelectedRows[0]);
@@ -825,7 +811,6 @@ namespace eMouse
             
                 if (lb.Items.Count > 0)
                 {
-                    Rectangle rect = lb.GetItemRectangle(0);
 
                     for (int i = 0; i < lb.Items.Count; i++)
                     {
@@ -1003,14 +988,14 @@ namespace eMouse
                             {
 
 
-                                if (dgvScript.Rows[row].Cells[2].Value == "Down" && dgvScript.Rows[row + 1].Cells[1].Value == "Delay" && dgvScript.Rows[row + 2].Cells[1].Value == action.ToString())
+                                if (dgvScript.Rows[row].Cells[2].Value == "Down" && dgvScript.Rows[row + 1].Cells[1].Value == "Delay" && dgvScript.Rows[row + 2].Cells[1].Value == action)
                                 {
                                     dgvScript.Rows[row].Selected = true;
                                     dgvScript.Rows[row + 1].Selected = true;
                                     dgvScript.Rows[row + 2].Selected = true;
                                 }
 
-                                else if (dgvScript.Rows[row].Cells[2].Value == "Up" && dgvScript.Rows[row - 1].Cells[1].Value == "Delay" && dgvScript.Rows[row - 2].Cells[1].Value == action.ToString())
+                                else if (dgvScript.Rows[row].Cells[2].Value == "Up" && dgvScript.Rows[row - 1].Cells[1].Value == "Delay" && dgvScript.Rows[row - 2].Cells[1].Value == action)
                                 {
                                     dgvScript.Rows[row].Selected = true;
                                     dgvScript.Rows[row - 1].Selected = true;
@@ -1165,10 +1150,6 @@ namespace eMouse
                 height = height + step;
 
                 height = height + (step / 2);
-
-
-                Point butLoc = buttonSave.Location;
-
             }
         }
 
@@ -1404,16 +1385,14 @@ namespace eMouse
                             // Key names go through Edit.ConvertKeyForScript and KeysConverter, so
                             // key lines are stored as the numeric Keys value.
                             string keyS = Edit.ConvertKeyForScript(iv, true);
-                            Object okey = kc.ConvertFromString(keyS);
-                            int keyCode = (int)okey;
+                            int keyCode = (int)kc.ConvertFromString(keyS);
                             sline = "keydown " + keyCode.ToString();
                             
                         }
                         else if (ic == "Key Up")
                         {
                             string keyS = Edit.ConvertKeyForScript(iv, false);
-                            Object okey = kc.ConvertFromString(keyS);
-                            int keyCode = (int)okey;
+                            int keyCode = (int)kc.ConvertFromString(keyS);
                             sline = "keyup " + keyCode.ToString();
 
 
@@ -1584,12 +1563,6 @@ namespace eMouse
 
                     string line = list[i];
                     string[] parts = line.Split(c);
-                    string NextLine = "";
-                    if (i != list.Count - 1)
-                    {
-                        NextLine = list[i + 1];
-                        string[] parsNext = NextLine.Split(c);
-                    }
 
 
                     if (parts[0] == "sleep")
@@ -1629,18 +1602,16 @@ namespace eMouse
                     if (parts[0] == "keydown")
                     {
                         string key = parts[1];
-                        string keyValue = key;
 
-                        dgvScript.Rows.Insert(inIndex, "", "Key Down", keyValue);
+                        dgvScript.Rows.Insert(inIndex, "", "Key Down", key);
                     }
                     if (parts[0] == "keyup")
                     {
                         string key = parts[1];
-                        string keyValue = key;
 
                         
 
-                        dgvScript.Rows.Insert(inIndex, "", "Key Up", keyValue);
+                        dgvScript.Rows.Insert(inIndex, "", "Key Up", key);
                     }
 
                 }
@@ -1747,10 +1718,6 @@ namespace eMouse
 
                 var recRect = new Rectangle(rtbstatus.Location, rtbstatus.Size);
 
-                Point statusEditLocation = recRect.Location;
-
-                statusEditLocation.Offset(-2, -2);
-
 
                 recRect.Inflate(new Size(2, 2));
                 e.Graphics.DrawRectangle(blackpen, recRect);
@@ -1807,7 +1774,7 @@ namespace eMouse
             string value = Edit.ConvertKey((int)keyCode, false);
 
             tbKey.Clear();
-            tbKey.Text = value.ToString();
+            tbKey.Text = value;
             dgvScript.Rows[tbKeyDown[0] ].Cells[tbKeyDown[1]].Value = value;
             tbKey.Hide();
         
