@@ -228,22 +228,22 @@ namespace eMouse
                     if (act[0] == "sleep")
                     {
                         string number = act[1];
-                        int a = Convert.ToInt32(number);
+                        int sleep = Convert.ToInt32(number);
                         // A sleep just before a press is shortened by minSleep because the press
                         // branch adds its own Sleep(minSleep) between the move and the button. The
                         // total wait stays the same. Example: "sleep 100" then "mouseleftdown
                         // 10,20" gives Sleep(70), MouseMove, Sleep(30), MouseDown.
                         if (((lineNext.Contains("mouseleftdown") || lineNext.Contains("mouserightdown")) || lineNext.Contains("mouseleftdown")) || lineNext.Contains("mouserightdown"))
                         {
-                            a = Convert.ToInt32(number) - minSleep;
+                            sleep = Convert.ToInt32(number) - minSleep;
                         }
                         // No emitted sleep is shorter than minSleep. A recorded 40 before a press
                         // becomes 10 and is then raised to 30; a plain 12 becomes 30.
-                        if (a < minSleep)
+                        if (sleep < minSleep)
                         {
-                            a = minSleep;
+                            sleep = minSleep;
                         }
-                        this.script.Add("Sleep(" + Convert.ToString(a) + ")");
+                        this.script.Add("Sleep(" + Convert.ToString(sleep) + ")");
                     }
                     else if (act[0] == "move")
                     {
@@ -791,8 +791,7 @@ namespace eMouse
         {
             try
             {
-                string tb = this.textBox1.Text;
-                int value = int.Parse(tb);
+                int value = int.Parse(this.textBox1.Text);
                 if (value > 100)
                 {
                     this.textBox1.Text = Convert.ToString(100);
