@@ -1629,8 +1629,8 @@ namespace eMouse
         }
 
         /// <summary>
-        /// dots runs 0 to 3 and wraps, adding one dot per tick. With the 1000 ms interval, the label
-        /// cycles from "Recording" to "Recording..." every four seconds.
+        /// dots runs 0 to 3 and wraps, adding one dot per tick. With the 1000 ms interval, the
+        /// label cycles from "Recording" to "Recording..." every four seconds.
         /// </summary>
         private void timerDraw_Tick(object sender, EventArgs e)
         {
